@@ -197,9 +197,8 @@ public class ShopGM : MonoBehaviour
             GM.MonedasTotales -= 30;
             GM.SaveMonedas();
             PlayerPrefs.SetInt("gafas1", gafas1);
-            // The toggle button for the new item does not appear here, because CheckBotones runs
-            // only from Start. It shows the next time the shop loads.
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -218,6 +217,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("gafas2", gafas2);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -234,6 +234,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("gorro1", gorro1);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -249,6 +250,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("gorro2", gorro2);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -265,6 +267,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("gorro3", gorro3);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -280,6 +283,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("gorro4", gorro4);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -296,6 +300,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("corbata1", corbata1);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -311,6 +316,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("pajarita1", pajarita1);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -327,6 +333,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("lazo1", lazo1);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -343,6 +350,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("lazo2", lazo2);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -359,6 +367,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("parche1", parche1);
             CheckEquip();
+            CheckBotones();
         }
         else
         {
@@ -375,6 +384,7 @@ public class ShopGM : MonoBehaviour
             GM.SaveMonedas();
             PlayerPrefs.SetInt("parche2", parche2);
             CheckEquip();
+            CheckBotones();
         }
         else
         {

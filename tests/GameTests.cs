@@ -32,6 +32,7 @@ public class GameTests
         var shop = Program.Load(new ShopGM());
         shop.ComprarGafas1();
         Assert.True(shop.Gafas1GO.activeSelf);
+        Assert.True(shop.Gafas1BTN.activeSelf);
         Assert.False(shop.TextoNomoney.activeSelf);
         Assert.Equal(70, GM.MonedasTotales);
         Assert.Equal(70, PlayerPrefs.GetInt("MonedasTotales"));
